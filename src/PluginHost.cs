@@ -35,11 +35,7 @@ namespace ClassLibrary1
             if (types.Length > 0)
             {
                 object unknown = Activator.CreateInstance(types[0]);
-                IPlugin instance1 = unknown as IPlugin;
-                if (instance1 != null)
-                {
-                    instance = instance1;
-                }
+                instance = unknown as IPlugin;
             }
 
             return instance;
